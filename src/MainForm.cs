@@ -210,7 +210,7 @@ namespace pelviVel
                         else
                         {
                             NUM_OF_TPS23861++;
-                            listBoxLog.Items.Insert(0, "Address: 0x" + i2cAdd[i] + " was set.");
+                            listBoxLog.Items.Insert(0, "Address: 0x" + i2cAdd[i].ToString("X") + " was set.");
                         }
                     }
                 }
@@ -386,7 +386,7 @@ namespace pelviVel
                         buttonSetPort[objIndex] = new System.Windows.Forms.Button();
                         this.buttonSetPort[objIndex].Location = new System.Drawing.Point(this.buttonSetPort[port].Location.X, this.buttonSetPort[port].Location.Y);
                         this.buttonSetPort[objIndex].Size = new System.Drawing.Size(this.buttonSetPort[port].Size.Width, this.buttonSetPort[port].Size.Height);
-                        this.buttonSetPort[objIndex].Text = this.buttonSetPort[port].Text; this.buttonSetPort[objIndex].Name = "buttonSetPort" + (objIndex + port + 1);
+                        this.buttonSetPort[objIndex].Text = this.buttonSetPort[port].Text; this.buttonSetPort[objIndex].Name = "buttonSetPort" + (objIndex + 1);
                         // The Tag is the only link from a cloned button to its chip and port;
                         // ButtonSetPort_Click decodes it back.
                         this.buttonSetPort[objIndex].Tag = objIndex; this.buttonSetPort[objIndex].UseVisualStyleBackColor = this.buttonSetPort[port].UseVisualStyleBackColor;
@@ -527,7 +527,7 @@ namespace pelviVel
                         buttonSetPort[objIndex] = new System.Windows.Forms.Button();
                         this.buttonSetPort[objIndex].Location = new System.Drawing.Point(this.buttonSetPort[port].Location.X, this.buttonSetPort[port].Location.Y);
                         this.buttonSetPort[objIndex].Size = new System.Drawing.Size(this.buttonSetPort[port].Size.Width, this.buttonSetPort[port].Size.Height);
-                        this.buttonSetPort[objIndex].Text = this.buttonSetPort[port].Text; this.buttonSetPort[objIndex].Name = "buttonSetPort" + (objIndex + port + 1);
+                        this.buttonSetPort[objIndex].Text = this.buttonSetPort[port].Text; this.buttonSetPort[objIndex].Name = "buttonSetPort" + (objIndex + 1);
                         this.buttonSetPort[objIndex].Tag = objIndex; this.buttonSetPort[objIndex].UseVisualStyleBackColor = this.buttonSetPort[port].UseVisualStyleBackColor;
                         this.buttonSetPort[objIndex].Click += new System.EventHandler(this.ButtonSetPort_Click);
                         this.groupBoxPort[objIndex].Controls.Add(this.buttonSetPort[objIndex]);
