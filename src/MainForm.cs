@@ -220,8 +220,9 @@ namespace pelviVel
             // assigned and the already-configured paths.
             Thread.Sleep(120);
 
-            // Reads back only as many chips as were counted, starting from index 0.
-            for (int i = 0; i < NUM_OF_TPS23861; i++)
+            // Reads back the addresses from index 0 until as many chips as were counted answer.
+            int found = 0;
+            for (int i = 0; i < i2cAddList.Length && found < NUM_OF_TPS23861; i++)
             {
                 result = Adapters.I2C_Read(Adapters.Num_Adapters, i2cAddList[i], TPS238X_I2C_SLAVE_ADDRESS_COMMAND, 1);    // Slave Address Request: 0x11   Address: 0x20
                 if (result.Success)
@@ -230,12 +231,14 @@ namespace pelviVel
                     // A failed read does not stop the loop, so a later chip that answers still
                     // widens the window past the failed one.
                     nGroupNum = i + 1;
+                    found++;
                 }
-                else
-                {
-                    // Any failed read-back leaves every Set button disabled later.
-                    success = false;
-                }
+            }
+
+            if (found < NUM_OF_TPS23861)
+            {
+                // Fewer answers than counted chips leave every Set button disabled later.
+                success = false;
             }
 
             // The port count comes from the first chip and decides the layout for all chips.
@@ -535,9 +538,9 @@ namespace pelviVel
                 }
             }
 
-            // Covers only the buttons that exist for the found chips. They stay disabled if any
-            // address read-back failed.
-            for (int g = 0; g < nGroupNum*4; g++)
+            // Covers the buttons that exist for the found chips, and the designer ones when none
+            // was found. They stay disabled if fewer chips read back than were counted.
+            for (int g = 0; g < Math.Max(nGroupNum, 1) * 4; g++)
             {
                 buttonSetPort[g].Enabled = (success && Adapters.Num_Adapters != 0);
             }
@@ -710,9 +713,10 @@ namespace pelviVel
 
             //Set Port Mode
             result = Adapters.I2C_Read(Adapters.Num_Adapters, i2cAddList[nGroup], TPS238X_OPERATING_MODE_COMMAND, 1);
-            if (!result.Success)
+            if (!result.Success || comboBoxModePort[objIndex].SelectedIndex < 0)
             {
-                // A failed mode read is logged, but the power step still runs.
+                // A failed mode read, or a Mode box with no selection, is logged and writes no
+                // mode, but the power step still runs.
                 listBoxLog.Items.Insert(0, "Failed to Set Port " + (objIndex + 1) + " Mode");
             }
             else
@@ -806,7 +810,7 @@ namespace pelviVel
 
 
             result = Adapters.I2C_Read(Adapters.Num_Adapters, i2cAddList[nSelectedAdapter], TPS238X_OPERATING_MODE_COMMAND, 1);
-            if (!result.Success)
+            if (!result.Success || comboBoxModePort1.SelectedIndex < 0)
             {
                 listBoxLog.Items.Insert(0, "Failed to Set Port 1 Mode");
                 return;
@@ -853,7 +857,7 @@ namespace pelviVel
 
 
             result = Adapters.I2C_Read(Adapters.Num_Adapters, i2cAddList[nSelectedAdapter], TPS238X_OPERATING_MODE_COMMAND, 1);
-            if (!result.Success)
+            if (!result.Success || comboBoxModePort2.SelectedIndex < 0)
             {
                 listBoxLog.Items.Insert(0, "Failed to Set Port 2 Mode");
                 return;
@@ -899,7 +903,7 @@ namespace pelviVel
 
 
             result = Adapters.I2C_Read(Adapters.Num_Adapters, i2cAddList[nSelectedAdapter], TPS238X_OPERATING_MODE_COMMAND, 1);
-            if (!result.Success)
+            if (!result.Success || comboBoxModePort3.SelectedIndex < 0)
             {
                 listBoxLog.Items.Insert(0, "Failed to Set Port 3 Mode");
                 return;
@@ -946,7 +950,7 @@ namespace pelviVel
 
 
             result = Adapters.I2C_Read(Adapters.Num_Adapters, i2cAddList[nSelectedAdapter], TPS238X_OPERATING_MODE_COMMAND, 1);
-            if (!result.Success)
+            if (!result.Success || comboBoxModePort4.SelectedIndex < 0)
             {
                 listBoxLog.Items.Insert(0, "Failed to Set Port 4 Mode");
                 return;

@@ -77,6 +77,14 @@ namespace pelviVel.Tests
                 Assert.Equal(new[] { "Off", "Manual", "Semi-Auto", "Auto", "Auto", "Semi-Auto", "Manual", "Off" },
                     Field<ComboBox[]>(form, "comboBoxModePort").Take(8).Select(box => box.Text));
             }
+
+            // With no chip at 0x28, the chip at 0x40 still reads back and gets the third column.
+            using (MainForm form = Start("gap.txt"))
+            {
+                Assert.Equal("Address: 0x40 found. AUTO Bit = True", Log(form)[0]);
+                Assert.Contains("Adapter 3", form.Controls.OfType<GroupBox>().Select(box => box.Text));
+                Assert.True(Find(form, "buttonSetPort9").Enabled);
+            }
         }
 
         [Fact]
@@ -96,6 +104,16 @@ namespace pelviVel.Tests
                 Assert.Equal(0xC0, Register(form, 0x14, 0x11));
                 Assert.Equal(0xC8, Register(form, 0x1C, 0x11));
 
+                for (int i = 1; i <= 4; i++)
+                {
+                    Assert.False(Find(form, "buttonSetPort" + i).Enabled);
+                }
+            }
+
+            // No address reads back at all.
+            using (MainForm form = Start("unanswered.txt"))
+            {
+                Assert.Contains("Address: 0x14 was set.", Log(form));
                 for (int i = 1; i <= 4; i++)
                 {
                     Assert.False(Find(form, "buttonSetPort" + i).Enabled);
@@ -171,6 +189,11 @@ namespace pelviVel.Tests
                 }, log.Take(4));
                 Assert.Equal(0xF0, Register(form, 0x20, 0x19));
                 Assert.Equal(0xD2, Register(form, 0x28, 0x19));
+
+                // A Mode box left empty, as after a failed start-up read, writes no mode.
+                mode[2].SelectedIndex = -1;
+                ((Button)Find(form, "buttonSetPort3")).PerformClick();
+                Assert.Equal(0xE7, Register(form, 0x20, 0x12));
             }
         }
     }
