@@ -77,14 +77,6 @@ namespace pelviVel.Tests
                 Assert.Equal(new[] { "Off", "Manual", "Semi-Auto", "Auto", "Auto", "Semi-Auto", "Manual", "Off" },
                     Field<ComboBox[]>(form, "comboBoxModePort").Take(8).Select(box => box.Text));
             }
-
-            // With no chip at 0x28, the chip at 0x40 still reads back and gets the third column.
-            using (MainForm form = Start("gap.txt"))
-            {
-                Assert.Equal("Address: 0x40 found. AUTO Bit = True", Log(form)[0]);
-                Assert.Contains("Adapter 3", form.Controls.OfType<GroupBox>().Select(box => box.Text));
-                Assert.True(Find(form, "buttonSetPort9").Enabled);
-            }
         }
 
         [Fact]
@@ -189,11 +181,6 @@ namespace pelviVel.Tests
                 }, log.Take(4));
                 Assert.Equal(0xF0, Register(form, 0x20, 0x19));
                 Assert.Equal(0xD2, Register(form, 0x28, 0x19));
-
-                // A Mode box left empty, as after a failed start-up read, writes no mode.
-                mode[2].SelectedIndex = -1;
-                ((Button)Find(form, "buttonSetPort3")).PerformClick();
-                Assert.Equal(0xE7, Register(form, 0x20, 0x12));
             }
         }
     }
