@@ -177,7 +177,7 @@ namespace pelviVel
                 listBoxLog.Items.Insert(0, "NEED to configure Address");
                 // The byte sent with the unlock code to the broadcast address is the same 0x14
                 // used as the first target address below.
-                i2cBytes[0] = (byte)i2cAdd[0];
+                i2cBytes[0] = i2cAdd[0];
                 //set broadcast address
                 if (!Adapters.I2C_Write(Adapters.Num_Adapters, TPS238X_BROADCAST_ADDRESS, TPS238X_UNLOCK_CODE, 1, i2cBytes).Success)
                 {
