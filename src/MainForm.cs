@@ -132,7 +132,7 @@ namespace pelviVel
 
             // Only the four designer combos are filled here; cloned combos get the same lists when
             // they are created.
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Limit_OF_PORT; i++)
             {
                 comboBoxPwrctlPort[i].Items.Add("Power ON"); comboBoxPwrctlPort[i].Items.Add("Power OFF");
                 // List position is the 2-bit mode field value, so index 0 to 3 goes to and from
@@ -144,7 +144,7 @@ namespace pelviVel
             if (Adapters.Num_Adapters == 0)
             {
                 listBoxLog.Items.Insert(0, "Error: There is no POE adapter found. Check your connection.");
-                for (int g = 0; g < 4; g++)
+                for (int g = 0; g < Limit_OF_PORT; g++)
                 {
                     // Num_Adapters is 0 on this path, so the four designer Set buttons are
                     // disabled. Returning here also leaves both timers off, so nothing polls the
@@ -189,7 +189,7 @@ namespace pelviVel
                     // DiscoverDevices may have counted chips before it stopped, so the count
                     // restarts for the assignment loop.
                     NUM_OF_TPS23861 = 0;
-                    for (int i = 0; i < 4; i++)
+                    for (int i = 0; i < Limit_OF_TPS23861; i++)
                     {
                         //set device address
                         i2cBytes[0] = i2cAddList[i];
@@ -301,10 +301,10 @@ namespace pelviVel
                     this.textBoxAdapterInVol[num - 1].TextAlign = this.textBoxAdapterInVol[0].TextAlign;
                     this.groupBoxAdapter[num - 1].Controls.Add(this.textBoxAdapterInVol[num - 1]);
 
-                    for (int port = 0; port < 4; port++)
+                    for (int port = 0; port < Limit_OF_PORT; port++)
                     {
                         // Chip 3, port 2 gives (3 - 1) * 4 + 1 = 9, shown as "Port 10".
-                        objIndex = (num - 1) * 4 + port;
+                        objIndex = (num - 1) * Limit_OF_PORT + port;
                         groupBoxPort[objIndex] = new System.Windows.Forms.GroupBox();
                         // Only the group box is shifted. Its children keep the designer
                         // coordinates because they are placed relative to the group box.
@@ -447,9 +447,9 @@ namespace pelviVel
                     this.textBoxAdapterInVol[num - 1].TextAlign = this.textBoxAdapterInVol[0].TextAlign;
                     this.groupBoxAdapter[num - 1].Controls.Add(this.textBoxAdapterInVol[num - 1]);
 
-                    for (int port = 0; port < 4; port++)
+                    for (int port = 0; port < Limit_OF_PORT; port++)
                     {
-                        objIndex = (num - 1) * 4 + port;
+                        objIndex = (num - 1) * Limit_OF_PORT + port;
                         groupBoxPort[objIndex] = new System.Windows.Forms.GroupBox();
                         this.groupBoxPort[objIndex].Location = new System.Drawing.Point(this.groupBoxPort[port].Location.X + width * (num - 1), this.groupBoxPort[port].Location.Y);
                         this.groupBoxPort[objIndex].Size = new System.Drawing.Size(this.groupBoxPort[port].Size.Width, this.groupBoxPort[port].Size.Height);
@@ -540,7 +540,7 @@ namespace pelviVel
 
             // Covers the buttons that exist for the found chips, and the designer ones when none
             // was found. They stay disabled if fewer chips read back than were counted.
-            for (int g = 0; g < Math.Max(nGroupNum, 1) * 4; g++)
+            for (int g = 0; g < Math.Max(nGroupNum, 1) * Limit_OF_PORT; g++)
             {
                 buttonSetPort[g].Enabled = (success && Adapters.Num_Adapters != 0);
             }
@@ -553,10 +553,10 @@ namespace pelviVel
                 {
                     // Two bits per port, with port 1 in the lowest pair. For 0xE4 the four ports
                     // show Off, Manual, Semi-Auto and Auto.
-                    comboBoxModePort[group * 4].SelectedIndex = result.Bytes[0] & 0x3;
-                    comboBoxModePort[group * 4 + 1].SelectedIndex = (result.Bytes[0] & 0xC) >> 2;
-                    comboBoxModePort[group * 4 + 2].SelectedIndex = (result.Bytes[0] & 0x30) >> 4;
-                    comboBoxModePort[group * 4 + 3].SelectedIndex = (result.Bytes[0] & 0xC0) >> 6;
+                    comboBoxModePort[group * Limit_OF_PORT].SelectedIndex = result.Bytes[0] & 0x3;
+                    comboBoxModePort[group * Limit_OF_PORT + 1].SelectedIndex = (result.Bytes[0] & 0xC) >> 2;
+                    comboBoxModePort[group * Limit_OF_PORT + 2].SelectedIndex = (result.Bytes[0] & 0x30) >> 4;
+                    comboBoxModePort[group * Limit_OF_PORT + 3].SelectedIndex = (result.Bytes[0] & 0xC0) >> 6;
                 }
             }
 
@@ -585,7 +585,7 @@ namespace pelviVel
                     // Worked value with autoMode 1 at 0x20: a read of 0xA0 gives 0x80 and 0xA0,
                     // which equals 0x80 | 0x20, so it matches. A read of 0x20 gives 0x00 and 0xA0
                     // against 0x20, so it fails. With autoMode 0, bit 7 must read back clear.
-                    if (autoMode[i] == 1) { readValue |= 0x80; }
+                    if (autoMode[i] == 1) { readValue |= AUTO_BIT; }
                     if (readValue != (addValue | i2cAddList[i]))
                     {   //Break here and set address.
                         return false;
@@ -611,7 +611,7 @@ namespace pelviVel
         private void DiscoveryPorts()
         {
             IReadBlockResult result;
-            for (int port = 0; port < 4; port++)
+            for (int port = 0; port < Limit_OF_PORT; port++)
             {
                 result = Adapters.I2C_Read(Adapters.Num_Adapters, i2cAddList[0], (byte)(TPS238X_PORT_1_STATUS_COMMAND + port), 1);    // Port status register is 0x0Ch,0x0Dh,0x0Eh,0x0Fh
                 if (result.Success && ((result.Bytes[0] & 0xf) != MOSFET_FAULT))
@@ -630,33 +630,33 @@ namespace pelviVel
             for(int n = 0; n < nGroupNum; n++)
             {
                 IReadBlockResult result;
-                for (int port = 0; port < 4; port++)
+                for (int port = 0; port < Limit_OF_PORT; port++)
                 {
                     // Port index 0 to 3 gives current registers 0x30, 0x34, 0x38 and 0x3C.
                     result = Adapters.I2C_Read(Adapters.Num_Adapters, i2cAddList[n], (byte)(TPS238X_PORT_1_CURRENT_COMMAND + port * 4), 2);
                     if (!result.Success)
                     {
                         // A failed read shows N/A, and the next tick tries again.
-                        textBoxCurPort[n * 4 + port].Text = "N/A";
+                        textBoxCurPort[n * Limit_OF_PORT + port].Text = "N/A";
                     }
                     else
                     {
                         // Scaled by 62.26 per count times 0.001, so a raw value of 256 shows as
                         // 15.939 in the mA field.
-                        textBoxCurPort[n * 4 + port].Text = (((result.Bytes[1] & 0x3f) << 8 | result.Bytes[0]) * 62.26 * 0.001).ToString("0.000");
+                        textBoxCurPort[n * Limit_OF_PORT + port].Text = (((result.Bytes[1] & 0x3f) << 8 | result.Bytes[0]) * 62.26 * 0.001).ToString("0.000");
                     }
 
 
                     result = Adapters.I2C_Read(Adapters.Num_Adapters, i2cAddList[n], (byte)(TPS238X_PORT_1_VOLTAGE_COMMAND + port * 4), 2);
                     if (!result.Success)
                     {
-                        textBoxVolPort[n * 4 + port].Text = "N/A";
+                        textBoxVolPort[n * Limit_OF_PORT + port].Text = "N/A";
                     }
                     else
                     {
                         // Scaled by 3.662 per count times 0.001. Bytes 0x00, 0x30 give 12288
                         // counts and show as 44.999 in the V field.
-                        textBoxVolPort[n * 4 + port].Text = (((result.Bytes[1] & 0x3f) << 8 | result.Bytes[0]) * 3.662 * 0.001).ToString("0.000");
+                        textBoxVolPort[n * Limit_OF_PORT + port].Text = (((result.Bytes[1] & 0x3f) << 8 | result.Bytes[0]) * 3.662 * 0.001).ToString("0.000");
                     }
                 }
             }
@@ -706,7 +706,7 @@ namespace pelviVel
         private void ButtonSetPort_Click(object sender, EventArgs e)
         {
             int objIndex = (int)(sender as Button).Tag;
-            int nGroup = objIndex / 4, nPort = objIndex % 4;
+            int nGroup = objIndex / Limit_OF_PORT, nPort = objIndex % Limit_OF_PORT;
 
             IReadBlockResult result;
             byte[] setPoweBytes = new byte[1], setDetectBytes = new byte[1], setModeBytes = new byte[1];
