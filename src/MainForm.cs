@@ -581,12 +581,12 @@ namespace pelviVel
                 if (result.Success)
                 {
                     // Splits the register into the auto bit and the address bits.
-                    byte addValue = (byte)(result.Bytes[0] & AUTO_BIT), readValue = (byte)(result.Bytes[0] & 0x7f);  //result.Bytes[0] & 0x7f: 0nnn nnnn
+                    byte autoValue = (byte)(result.Bytes[0] & AUTO_BIT), readValue = (byte)(result.Bytes[0] & 0x7f);  //result.Bytes[0] & 0x7f: 0nnn nnnn
                     // Worked value with autoMode 1 at 0x20: a read of 0xA0 gives 0x80 and 0xA0,
                     // which equals 0x80 | 0x20, so it matches. A read of 0x20 gives 0x00 and 0xA0
                     // against 0x20, so it fails. With autoMode 0, bit 7 must read back clear.
                     if (autoMode[i] == 1) { readValue |= AUTO_BIT; }
-                    if (readValue != (addValue | i2cAddList[i]))
+                    if (readValue != (autoValue | i2cAddList[i]))
                     {   //Break here and set address.
                         return false;
                     }
